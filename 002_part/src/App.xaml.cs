@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace Бокалы
+{
+    public partial class App : Application
+    {
+    }
+}

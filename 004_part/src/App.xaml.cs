@@ -1,0 +1,7 @@
+using System.Windows;
+
+namespace Игра_Баше {
+
+    public partial class App : Application {
+    }
+}

@@ -1,0 +1,39 @@
+using System.Windows.Controls;
+using System.Windows.Media.Animation;
+using System;
+using System.Windows;
+
+namespace Охота_на_Cкалоедов
+{
+    class Ohotnik : Kartinka
+    {
+        public Ohotnik(Canvas canvas, int col = 0, int row = 0)
+            : base(canvas, col, row)
+        {
+            Item = 2;
+        }
+
+        /// <summary>
+        /// Moves one cell along a single axis; only dcol is animated when both are nonzero, yet
+        /// both are added to col and row.
+        /// </summary>
+        public void Animation(int dcol, int drow)
+        {
+            DoubleAnimation da = new DoubleAnimation();
+            da.Duration = new Duration(TimeSpan.FromSeconds(0.2));
+            if (dcol != 0)
+            {
+                // 62 matches the cell size, so a delta of 1 slides exactly one cell.
+                da.By = 62 * dcol;
+                this.BeginAnimation(Canvas.LeftProperty, da);
+            }
+            else
+            {
+                da.By = 62 * drow;
+                this.BeginAnimation(Canvas.TopProperty, da);
+            }
+            col += dcol;
+            row += drow;
+        }
+    }
+}

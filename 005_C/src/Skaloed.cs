@@ -1,0 +1,64 @@
+using System.Windows.Controls;
+using System.Windows.Media.Animation;
+using System;
+using System.Windows;
+
+namespace Охота_на_Cкалоедов
+{
+    class Skaloed : Kartinka
+    {
+        public Skaloed(Canvas canvas, int col = 0, int row = 0)
+            : base(canvas, col, row)
+        {
+            Item = 3;
+        }
+
+        public void Animation(int dcol, int drow)
+        {
+            DoubleAnimation da = new DoubleAnimation();
+            da.Duration = new Duration(TimeSpan.FromSeconds(0.2));
+            // The 0.4 s start delay lets the hunter's 0.2 s step finish before the creature starts
+            // moving.
+            da.BeginTime = TimeSpan.FromSeconds(0.4);
+            if (dcol != 0)
+            {
+                da.By = 62 * dcol;
+                this.BeginAnimation(Canvas.LeftProperty, da);
+            }
+            if (drow != 0)
+            {
+                da.By = 62 * drow;
+                this.BeginAnimation(Canvas.TopProperty, da);
+            }
+            col += dcol;
+            row += drow;
+        }
+
+        /// <summary>
+        /// Jumps the creature from col1/row1 to col2/row2 with zero duration after the same 0.4 s
+        /// delay; the branch tests the current col field, not the arguments.
+        /// </summary>
+        public void AnimationTo(int col1, int col2, int row1, int row2)
+        {
+            DoubleAnimation da = new DoubleAnimation();
+            da.Duration = new Duration(TimeSpan.FromSeconds(0));
+            da.BeginTime = TimeSpan.FromSeconds(0.4);
+            if (col != 0)
+            {
+                da.From = 62 * col1;
+                da.To = 62 * col2;
+                this.BeginAnimation(Canvas.LeftProperty, da);
+            }
+            else
+            {
+                da.From = 62 * row1;
+                da.To = 62 * row2;
+                this.BeginAnimation(Canvas.TopProperty, da);
+            }
+            // The logical position is set at once, before the delayed jump is drawn.
+            col = col2;
+            row = row2;
+        }
+
+    }
+}
