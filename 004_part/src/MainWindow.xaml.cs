@@ -239,10 +239,10 @@ namespace Игра_Баше {
             player = PLAYER;
             winner = 0;
             message = "";
+            // Cleared before PrintInfo, which writes whose move it is only while the game runs.
+            gameOver = false;
 
             PrintInfo();
-            // Set last so clicks are ignored until the round is fully set up.
-            gameOver = false;
         }
 
         private void PrintInfo() {
