@@ -174,8 +174,9 @@ namespace Блиц_Клик
                     timer.Stop();
                     sw.Stop();
 
-                    // time comes from the last timer tick, so it can trail the stopwatch by up to
-                    // one interval; a finish equal to the record is not a new record.
+                    // One last tick takes the stopped stopwatch's final time, so the label and the
+                    // record agree; a finish equal to the record is not a new record.
+                    timer_Tick(timer, EventArgs.Empty);
                     flgRecord = time < recordTime;
                     recordTime = time < recordTime ? time : recordTime;
 

@@ -24,7 +24,11 @@ namespace Бокалы
         int restBok = 0;
         public int nChose = 0;
         bool gameOver = true;
+        // Set while the chosen glasses turn, so clicks wait for the move to finish.
+        bool turning = false;
         int nMove = 0;
+        // Bumped by NewGame, so a move still turning can tell that its game was replaced.
+        int nGame = 0;
 
         Random rand = new Random();
 
@@ -85,13 +89,15 @@ namespace Бокалы
             LabelHint.Content = hint;
             nChose = 0;
             nMove = 1;
+            nGame++;
+            turning = false;
             message = "";
             PrintInfo();
             gameOver = false;
         }
         private void Bokal_Click(object sender, MouseButtonEventArgs e)
         {
-            if (gameOver) return;
+            if (gameOver || turning) return;
             Bokal bok = (Bokal)sender;
             if (bok.Chose)
             {
@@ -130,7 +136,7 @@ namespace Бокалы
         }
         private void ButtonMove_Click(object sender, RoutedEventArgs e)
         {
-            if (gameOver) return;
+            if (gameOver || turning) return;
             if (nChose != nPerev)
             {
                 spError.Play();
@@ -152,8 +158,12 @@ namespace Бокалы
                     bokaly[i].RotateBy(180);
                 }
             // Waits for the 0.5 second rotation to finish before updating state; clicks arriving
-            // during the wait are not blocked.
+            // during the wait are refused.
+            turning = true;
+            int game = nGame;
             await Task.Delay(500);
+            if (game != nGame) return;
+            turning = false;
             for (int r = 0; r < bok.Count; r++)
             {
                 bok[r].Up = !bok[r].Up;

@@ -41,6 +41,8 @@ namespace Игра_Баше {
 
         private bool gameOver = true;
         private string message;
+        // Bumped by NewGame, so a pending computer move can tell that its game was replaced.
+        private int nGame = 0;
 
         private SoundPlayer spChose = new SoundPlayer();
         private SoundPlayer spError = new SoundPlayer();
@@ -131,12 +133,14 @@ namespace Игра_Баше {
 
         private async void MoveComputer() {
             if (gameOver) return;
-            // The turn passes to the computer only after this await, so clicks during the delay
-            // are still accepted as the player's.
-            await Task.Delay(1000);   // задержка, чтобы казалось, что компьютер
-                                      // думает
+            // The turn passes to the computer before this await, so clicks during the delay
+            // are refused.
             player = COMPUTER;
             PrintInfo();
+            int game = nGame;
+            await Task.Delay(1000);   // задержка, чтобы казалось, что компьютер
+                                      // думает
+            if (game != nGame) return;
 
             // If the limit covers all that remain, the computer takes them all and wins; otherwise
             // it takes a random count from 1 to the limit.
@@ -159,6 +163,7 @@ namespace Игра_Баше {
             message = "Компьютер взял: " + nChose;
             PrintInfo();
             await Task.Delay(2500);   // задержка
+            if (game != nGame) return;
 
             DeleteMatches();
 
@@ -236,6 +241,7 @@ namespace Игра_Баше {
 
             restMatch = numMatch;
             nChose = 0;
+            nGame++;
             player = PLAYER;
             winner = 0;
             message = "";

@@ -78,7 +78,7 @@ namespace Охота_на_Cкалоедов
         }
         /// <summary>
         /// The second DoubleAnimation argument is the target value, so each translation runs from
-        /// the current offset to the distance still left, over 10 seconds.
+        /// no offset on the fresh transform to the distance still left, over 10 seconds.
         /// </summary>
         public void MoveTo(double newX, double newY)
         {
@@ -87,11 +87,11 @@ namespace Охота_на_Cкалоедов
             TranslateTransform move = new TranslateTransform();
             RenderTransform = move;
             DoubleAnimation aniY = new DoubleAnimation(
-                top,
+                0,
                 newY - top,
                 TimeSpan.FromSeconds(10));
             DoubleAnimation aniX = new DoubleAnimation(
-                left,
+                0,
                 newX - left,
                 TimeSpan.FromSeconds(10));
             move.BeginAnimation(TranslateTransform.XProperty, aniX);

@@ -42,6 +42,10 @@ namespace Охота_на_Cкалоедов
         int winner = 0;
         int nMove = 0;
         /// <summary>
+        /// Bumped by NewGame, so a GameOver still waiting can tell that its game was replaced.
+        /// </summary>
+        int nGame = 0;
+        /// <summary>
         /// Only the values 2 and 3 are used after start: 2 lets the player move, 3 blocks clicks
         /// while the creature moves.
         /// </summary>
@@ -162,6 +166,7 @@ namespace Охота_на_Cкалоедов
             imgPozdrOhotnik.Visibility = Visibility.Hidden;
             
             nMove = 0;
+            nGame++;
             // winner is reset to 0 here; GameOver sets it to OHOTNIK or SKALOED before it is read.
             winner = SKALA;
             status = OHOTNIK;
@@ -268,13 +273,18 @@ namespace Охота_на_Cкалоедов
 
         /// <summary>
         /// The gameOver flag is set before the await, so a second call in the same turn returns at
-        /// once. The one second delay lets the step animations finish before the result is shown.
+        /// once. The one second delay lets the step animations finish before the result is shown;
+        /// a new game started during it keeps its own pieces and pictures.
         /// </summary>
         private async void GameOver()
         {
             if (gameOver) return;
             gameOver = true;
+            // Counts the win in the slot given by the winner constant, before NewGame can reset it.
+            result[winner]++;
+            int game = nGame;
             await Task.Delay(1000);
+            if (game != nGame) return;
             if (winner == OHOTNIK)
             {
                 spWino.Play();
@@ -287,8 +297,6 @@ namespace Охота_на_Cкалоедов
                 ohotnik.Visibility = Visibility.Hidden;
                 imgPozdrSkaloed.Visibility = Visibility.Visible;
             }
-            // Counts the win in the slot given by the winner constant.
-            result[winner]++;
             PrintInfo();
         }
 

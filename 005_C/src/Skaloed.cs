@@ -36,14 +36,14 @@ namespace Охота_на_Cкалоедов
 
         /// <summary>
         /// Jumps the creature from col1/row1 to col2/row2 with zero duration after the same 0.4 s
-        /// delay; the branch tests the current col field, not the arguments.
+        /// delay; a change of column animates Left, else Top.
         /// </summary>
         public void AnimationTo(int col1, int col2, int row1, int row2)
         {
             DoubleAnimation da = new DoubleAnimation();
             da.Duration = new Duration(TimeSpan.FromSeconds(0));
             da.BeginTime = TimeSpan.FromSeconds(0.4);
-            if (col != 0)
+            if (col1 != col2)
             {
                 da.From = 62 * col1;
                 da.To = 62 * col2;

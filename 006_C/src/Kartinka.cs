@@ -102,8 +102,8 @@ namespace Охота_на_Cкалоедов
         TranslateTransform transform_on_image = new TranslateTransform();
         this.RenderTransform = transform_on_image;
         // Задаем анимацию каждой оси
-        DoubleAnimation animationY = new DoubleAnimation(oldY, newY - oldY, TimeSpan.FromSeconds(10));
-        DoubleAnimation animationX = new DoubleAnimation(oldX, newX - oldX, TimeSpan.FromSeconds(10));
+        DoubleAnimation animationY = new DoubleAnimation(0, newY - oldY, TimeSpan.FromSeconds(10));
+        DoubleAnimation animationX = new DoubleAnimation(0, newX - oldX, TimeSpan.FromSeconds(10));
         // Накладываем анимацию на трансформацию
         transform_on_image.BeginAnimation(TranslateTransform.XProperty, animationX);
         transform_on_image.BeginAnimation(TranslateTransform.YProperty, animationY);

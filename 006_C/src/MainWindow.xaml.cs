@@ -97,6 +97,10 @@ namespace Охота_на_Cкалоедов
         int winner = 0; // победитель текущей игры
         int nMove = 0; // номер хода
         /// <summary>
+        /// Bumped by NewGame, so a delayed step can tell that its game was replaced.
+        /// </summary>
+        int nGame = 0;
+        /// <summary>
         /// Either OHOTNIK (hunter's turn) or SKALOED (creatures' turn). Clicks act only when it is
         /// OHOTNIK.
         /// </summary>
@@ -273,6 +277,7 @@ namespace Охота_на_Cкалоедов
             imgPozdrOhotnik.Visibility = Visibility.Hidden;
 
             nMove = 0;
+            nGame++;
             winner = 0;
             // 2 is OHOTNIK: the hunter moves first.
             status = 2; // сейчас ход охотника
@@ -315,6 +320,8 @@ namespace Охота_на_Cкалоедов
             // creature.
             ohotnik.Animation(-dcol, -drow);
             spWino.Play(); // воспроизведение звука победы
+            // The turn leaves the hunter at once, so clicks during the removal delay are refused.
+            status = SKALOED;
             RemoveSkaloed(skaloed);
            
        
@@ -323,7 +330,9 @@ namespace Охота_на_Cкалоедов
         async void RemoveSkaloed(Skaloed skaloed)
         {
             // Waits out the hunter's 0.2 s slide before removing the caught creature.
+            int game = nGame;
             await Task.Delay(250); // подождать 250 мсек
+            if (game != nGame) return;
             nMove++;
             ostSkaloedy--;
             canvas.Children.Remove(skaloed);
@@ -452,8 +461,14 @@ namespace Охота_на_Cкалоедов
             if (gameOver)
                 return;
             gameOver = true;
-            // Lets the final slide play out before the win picture appears.
+            // winner is 2 or 3 here, so the matching score goes up; counted before NewGame can
+            // reset winner.
+            result[winner]++;
+            int game = nGame;
+            // Lets the final slide play out before the win picture appears; a new game started
+            // meanwhile keeps its own pieces and pictures.
             await Task.Delay(500);
+            if (game != nGame) return;
             if (winner == OHOTNIK)
             {
                 imgPozdrOhotnik.Visibility = Visibility.Visible;
@@ -464,8 +479,6 @@ namespace Охота_на_Cкалоедов
                 ohotnik.Visibility = Visibility.Hidden;
                 imgPozdrSkaloedy.Visibility = Visibility.Visible;
             }
-            // winner is 2 or 3 here, so the matching score goes up.
-            result[winner]++;
             PrintInfo();
         }
         //проверить возможность хода скалоеда

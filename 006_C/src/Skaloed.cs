@@ -47,7 +47,7 @@ namespace Охота_на_Cкалоедов
             // Zero duration after a 0.4 s start makes a delayed jump rather than a slide.
             animm.Duration = new Duration(TimeSpan.FromSeconds(0));
             animm.BeginTime = TimeSpan.FromSeconds(0.4);
-            if (col != 0)
+            if (col1 != col2)
             {
                 animm.From = 62 * col1;
                 animm.To = 62 * col2;
