@@ -77,16 +77,14 @@ namespace Бокалы
                 bokaly.Add(b);
             }
 	        canvas.Children.Add(imgPozdrBig);
-            string pravia = "Число бокалов равно " + nBok + ". За один раз нужно перевернуть " + nPerev + ".";
-            LabelPravila.Content = pravia;
+            LabelPravila.Content = "Число бокалов равно " + nBok + ". За один раз нужно перевернуть " + nPerev + ".";
 
-            // Finds the fewest moves m where m*perev covers every glass and the surplus is even,
+            // Finds the fewest moves m where m*nPerev covers every glass and the surplus is even,
             // so extra flips cancel in pairs. For 7 glasses and 3 flips: 3 gives 9, surplus 2, one
             // glass flipped back.
-            int k = nBok, perev = nPerev, iterations = 0;
-            while ((perev * iterations) < k || ((perev * iterations) - k) % 2 != 0) iterations++;
-            string hint = "Число ходов = " + iterations + ".  Число возвращаемых бокалов = " + (perev * iterations - k) / 2;
-            LabelHint.Content = hint;
+            int iterations = 0;
+            while ((nPerev * iterations) < nBok || ((nPerev * iterations) - nBok) % 2 != 0) iterations++;
+            LabelHint.Content = "Число ходов = " + iterations + ".  Число возвращаемых бокалов = " + (nPerev * iterations - nBok) / 2;
             nChose = 0;
             nMove = 1;
             nGame++;
@@ -132,7 +130,7 @@ namespace Бокалы
             LabelChose.Content = message;
             info = "";
             if (restBok > 0) info = "+" + restBok;
-            LabelRestMatch.Content = info;
+            LabelRestBok.Content = info;
         }
         private void ButtonMove_Click(object sender, RoutedEventArgs e)
         {
