@@ -106,11 +106,11 @@ namespace Игра_Баше {
         }
 
         private void DeleteMatches() {
-            foreach (var i in matches) {
-                if (!i.Chose) continue;
-                i.MoveBy(0, 300);
-                i.Live = false;
-                i.Chose = false;
+            foreach (var match in matches) {
+                if (!match.Chose) continue;
+                match.MoveBy(0, 300);
+                match.Live = false;
+                match.Chose = false;
             }
             // restMatch drops by the selection count, which must match the number of matches just
             // marked dead.
@@ -266,9 +266,8 @@ namespace Игра_Баше {
             }
             LabelRestMatch.Content = rest;
 
-            string result = "Счёт " + this.result[1] +
-                " : " + this.result[2];
-            LabelResult.Content = result;
+            LabelResult.Content = "Счёт " + result[PLAYER] +
+                " : " + result[COMPUTER];
 
             LabelMessage.Content = message;
         }
