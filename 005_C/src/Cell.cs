@@ -4,15 +4,14 @@ using System.Windows.Media.Animation;
 namespace Охота_на_Cкалоедов
 {
     /// <summary>
-    /// Board cell; every cell starts with picture index 1, the same value as HOD, so a new cell is
-    /// passable.
+    /// Board cell; every cell starts as HOD, so a new cell is passable.
     /// </summary>
     class Cell : Kartinka
     {
         public Cell(Canvas canvas, int col, int row)
             : base(canvas, col, row)
         {
-            Item = 1;
+            Item = MainWindow.HOD;
         }
 
     }

@@ -35,7 +35,7 @@ namespace Охота_на_Cкалоедов
             {
                 col = value;
                 // Setting Col or Row also moves the picture: column 3 gives X = 186.
-                X = col * 62;
+                X = col * MainWindow.CELL_WIDTH;
             }
         }
         public int Row
@@ -44,7 +44,7 @@ namespace Охота_на_Cкалоедов
             set
             {
                 row = value;
-                Y = row * 62;
+                Y = row * MainWindow.CELL_HEIGHT;
             }
         }
         public int X

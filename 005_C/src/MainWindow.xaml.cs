@@ -31,7 +31,7 @@ namespace Охота_на_Cкалоедов
         /// The order must match the SKALA, HOD, OHOTNIK, SKALOED constants, because Item values
         /// index images in this order.
         /// </summary>
-        private readonly System.Drawing.Bitmap[] imageNames = { Охота_на_Cкалоедов.Properties.Resources.skala_, Охота_на_Cкалоедов.Properties.Resources.hod_, Охота_на_Cкалоедов.Properties.Resources.ohotnik_, Охота_на_Cкалоедов.Properties.Resources.skaloed_ };
+        private readonly System.Drawing.Bitmap[] bitmaps = { Охота_на_Cкалоедов.Properties.Resources.skala_, Охота_на_Cкалоедов.Properties.Resources.hod_, Охота_на_Cкалоедов.Properties.Resources.ohotnik_, Охота_на_Cкалоедов.Properties.Resources.skaloed_ };
         public static List<Image> images = new List<Image>();
         private Image imgPozdrOhotnik;
         private Image imgPozdrSkaloed;
@@ -70,9 +70,9 @@ namespace Охота_на_Cкалоедов
             spSteps.Stream = Охота_на_Cкалоедов.Properties.Resources.steps;
             // images is static and only ever added to, so it has to be filled before CreateField
             // builds cells that read it.
-            foreach (System.Drawing.Bitmap item in imageNames)
+            foreach (System.Drawing.Bitmap bitmap in bitmaps)
             {
-                Image image = new Image { Source = item.ToBitmapSource() };
+                Image image = new Image { Source = bitmap.ToBitmapSource() };
                 images.Add(image);
             }
             //картинки и надписи побед
@@ -143,18 +143,14 @@ namespace Охота_на_Cкалоедов
             canvas.Children.Remove(skaloed);
             skaloed = new Skaloed(canvas) { Cursor = Cursors.Hand };
             skaloed.MouseLeftButtonDown += Skaloed_Click;
-            var c = FIELD_WIDTH / 2;
-            var r = FIELD_HEIGHT / 2;
-            skaloed.Col = c;
-            skaloed.Row = r;
+            skaloed.Col = FIELD_WIDTH / 2;
+            skaloed.Row = FIELD_HEIGHT / 2;
 
             canvas.Children.Remove(ohotnik);
             ohotnik = new Ohotnik(canvas) { Cursor = Cursors.Hand };
             ohotnik.MouseLeftButtonDown += Ohotnik_Click;
-            c = 0;
-            r = 0;
-            ohotnik.Col = c;
-            ohotnik.Row = r;
+            ohotnik.Col = 0;
+            ohotnik.Row = 0;
 
             //imgPozdrSkaloed
             canvas.Children.Remove(imgPozdrSkaloed);
@@ -214,10 +210,10 @@ namespace Охота_на_Cкалоедов
         private void Ohotnik_Click(object sender, MouseButtonEventArgs e)
         {
             if (gameOver) return;
-            if (status != 2) return;
+            if (status != OHOTNIK) return;
             nMove++;
             PrintInfo();
-            status = 3;
+            status = SKALOED;
             MoveSkaloed();
         }
 
@@ -345,7 +341,7 @@ namespace Охота_на_Cкалоедов
         /// </summary>
         private void MoveOhotnik(int colm, int rowm)
         {
-            if (status != 2) return;
+            if (status != OHOTNIK) return;
             int co = ohotnik.Col;
             int ro = ohotnik.Row;
             int dc = co - colm;
@@ -360,7 +356,7 @@ namespace Охота_на_Cкалоедов
             nMove++;
             PrintInfo();
             // The turn passes to the creature at once, so it moves in the same click.
-            status = 3;
+            status = SKALOED;
             MoveSkaloed();
         }
 

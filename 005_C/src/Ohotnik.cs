@@ -10,7 +10,7 @@ namespace Охота_на_Cкалоедов
         public Ohotnik(Canvas canvas, int col = 0, int row = 0)
             : base(canvas, col, row)
         {
-            Item = 2;
+            Item = MainWindow.OHOTNIK;
         }
 
         /// <summary>
@@ -23,13 +23,12 @@ namespace Охота_на_Cкалоедов
             da.Duration = new Duration(TimeSpan.FromSeconds(0.2));
             if (dcol != 0)
             {
-                // 62 matches the cell size, so a delta of 1 slides exactly one cell.
-                da.By = 62 * dcol;
+                da.By = MainWindow.CELL_WIDTH * dcol;
                 this.BeginAnimation(Canvas.LeftProperty, da);
             }
             else
             {
-                da.By = 62 * drow;
+                da.By = MainWindow.CELL_HEIGHT * drow;
                 this.BeginAnimation(Canvas.TopProperty, da);
             }
             col += dcol;

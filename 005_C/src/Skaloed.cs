@@ -10,7 +10,7 @@ namespace Охота_на_Cкалоедов
         public Skaloed(Canvas canvas, int col = 0, int row = 0)
             : base(canvas, col, row)
         {
-            Item = 3;
+            Item = MainWindow.SKALOED;
         }
 
         public void Animation(int dcol, int drow)
@@ -22,12 +22,12 @@ namespace Охота_на_Cкалоедов
             da.BeginTime = TimeSpan.FromSeconds(0.4);
             if (dcol != 0)
             {
-                da.By = 62 * dcol;
+                da.By = MainWindow.CELL_WIDTH * dcol;
                 this.BeginAnimation(Canvas.LeftProperty, da);
             }
             if (drow != 0)
             {
-                da.By = 62 * drow;
+                da.By = MainWindow.CELL_HEIGHT * drow;
                 this.BeginAnimation(Canvas.TopProperty, da);
             }
             col += dcol;
@@ -45,14 +45,14 @@ namespace Охота_на_Cкалоедов
             da.BeginTime = TimeSpan.FromSeconds(0.4);
             if (col1 != col2)
             {
-                da.From = 62 * col1;
-                da.To = 62 * col2;
+                da.From = MainWindow.CELL_WIDTH * col1;
+                da.To = MainWindow.CELL_WIDTH * col2;
                 this.BeginAnimation(Canvas.LeftProperty, da);
             }
             else
             {
-                da.From = 62 * row1;
-                da.To = 62 * row2;
+                da.From = MainWindow.CELL_HEIGHT * row1;
+                da.To = MainWindow.CELL_HEIGHT * row2;
                 this.BeginAnimation(Canvas.TopProperty, da);
             }
             // The logical position is set at once, before the delayed jump is drawn.
