@@ -12,14 +12,14 @@ namespace Охота_на_Cкалоедов
     {
         public Cell(Canvas canvas, int col, int row) : base(canvas, col, row)
         {
-            // Index 1 is HOD, so a new square starts as open passage.
-            Item = 1;
-            // -1 matches MainWindow.EMPTY: nothing stands here yet.
-            Who = -1;
+            // A new square starts as open passage.
+            Item = MainWindow.HOD;
+            // Nothing stands here yet.
+            Who = MainWindow.EMPTY;
         }
 
         /// <summary>
-        /// Occupant code: EMPTY, OHOTNIK (2) or SKALOED (3). The game logic reads this value, not
+        /// Occupant code: EMPTY, OHOTNIK or SKALOED. The game logic reads this value, not
         /// the sprites on the canvas.
         /// </summary>
         public int Who { get; set; }

@@ -56,12 +56,8 @@ namespace Охота_на_Cкалоедов
         /// Placement needs this many cells with Who == EMPTY. At 99 or more, the search loop in
         /// NewGame would never end.
         /// </summary>
-        int nSkaloedy = 32;
+        int nSkaloedy = MAX_SKALOEDY;
         int ostSkaloedy = 0;
-        /// <summary>
-        /// Must equal the 62 px step hard-coded in the Animation methods, or sprites drift off
-        /// their cells.
-        /// </summary>
         public const int CELL_WIDTH = 62;
         public const int CELL_HEIGHT = 62;
         List<Skaloed> skaloedy = new List<Skaloed>();
@@ -78,7 +74,7 @@ namespace Охота_на_Cкалоедов
         public const int OHOTNIK = 2;
         public const int SKALOED = 3;
         // изображения из ресурсов
-        private readonly System.Drawing.Bitmap[] imageNames = {skala_, hod_, ohotnik_, skaloed_ };
+        private readonly System.Drawing.Bitmap[] bitmaps = {skala_, hod_, ohotnik_, skaloed_ };
         const int FIELD_WIDTH = 10; // ширина поля в ячейках
         const int FIELD_HEIGHT = 10; // высота поля в ячейках
 
@@ -128,11 +124,11 @@ namespace Охота_на_Cкалоедов
 
             // перевод графических ресурсов из Bitmap в BitmapImage и создание
             //элементов управления Image заполненных графическими ресурсами
-            foreach (var name in imageNames)
+            foreach (var bitmap in bitmaps)
             { 
               Image img = new Image
                 {
-                 Source = name.ToBitmapSource()
+                 Source = bitmap.ToBitmapSource()
                 };
 
               images.Add(img);
@@ -248,8 +244,8 @@ namespace Охота_на_Cкалоедов
                 // поиск свободной ячейки
                 do
                 {
-                    col1 = rand.Next(10);
-                    row1 = rand.Next(10);
+                    col1 = rand.Next(FIELD_WIDTH);
+                    row1 = rand.Next(FIELD_HEIGHT);
                 }
                 while (labyrinth[col1, row1].Who != EMPTY);
                 labyrinth[col1, row1].Who = SKALOED;
@@ -279,8 +275,7 @@ namespace Охота_на_Cкалоедов
             nMove = 0;
             nGame++;
             winner = 0;
-            // 2 is OHOTNIK: the hunter moves first.
-            status = 2; // сейчас ход охотника
+            status = OHOTNIK; // сейчас ход охотника
             PrintInfo(); // вывод информации о состоянии НОВОЙ ИГРЫ в метки
             // Cleared last, so clicks arriving during the reset are still ignored.
             gameOver = false;
@@ -485,33 +480,33 @@ namespace Охота_на_Cкалоедов
         bool TestSkaloed(Skaloed skaloed, char dir)
         {
             // With a letter other than L, R, U or D, the target stays 0,0.
-            int clr = 0, row = 0;
+            int newCol = 0, newRow = 0;
             int col = skaloed.Col;
-            int row2 = skaloed.Row;
+            int row = skaloed.Row;
             if (dir == 'L')
             {
-                clr = col - 1;
-                row = row2;
+                newCol = col - 1;
+                newRow = row;
             }
             if (dir == 'R')
             {
-                clr = col + 1;
-                row = row2;
+                newCol = col + 1;
+                newRow = row;
             }
             if (dir == 'U')
             {
-                clr = col;
-                row = row2 - 1;
+                newCol = col;
+                newRow = row - 1;
             }
             if (dir == 'D')
             {
-                clr = col;
-                row = row2 + 1;
+                newCol = col;
+                newRow = row + 1;
             }
             // проверка границ поля
-            if (!(clr >= 0 && clr < 10 && row >= 0 && row < 10))
+            if (!(newCol >= 0 && newCol < FIELD_WIDTH && newRow >= 0 && newRow < FIELD_HEIGHT))
                 return false;
-            else if (labyrinth[clr, row].Who == SKALOED)
+            else if (labyrinth[newCol, newRow].Who == SKALOED)
                 return false;
             else
                 return true;

@@ -12,8 +12,7 @@ namespace Охота_на_Cкалоедов
     {
         public Ohotnik(Canvas canvas, int col = 0, int row = 0) : base(canvas, col, row)
         {
-            // Index 2 is the OHOTNIK image.
-            Item = 2;
+            Item = MainWindow.OHOTNIK;
         }
 
         // анимация перемещения на соседнюю ячейку
@@ -26,14 +25,13 @@ namespace Охота_на_Cкалоедов
             // horizontal move on screen.
             if (dcol != 0)
             {
-                // 62 px equals CELL_WIDTH and CELL_HEIGHT. For dcol = -1 the sprite slides 62 px
-                // left over 0.2 s.
-                animm.By = 62 * dcol;
+                // For dcol = -1 the sprite slides one cell left over 0.2 s.
+                animm.By = MainWindow.CELL_WIDTH * dcol;
                 this.BeginAnimation(Canvas.LeftProperty, animm);
             }
             else
             {
-                animm.By = 62 * drow;
+                animm.By = MainWindow.CELL_HEIGHT * drow;
                 this.BeginAnimation(Canvas.TopProperty, animm);
             }
             // The backing fields change, not Col/Row. The setters would snap Canvas.Left/Top, and

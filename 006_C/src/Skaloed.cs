@@ -13,7 +13,7 @@ namespace Охота_на_Cкалоедов
         int delay = 0;
         public Skaloed(Canvas canvas, int col, int row, int delay) : base(canvas, col, row)
         {
-            Item = 3;
+            Item = MainWindow.SKALOED;
             this.delay = delay;
         }
 
@@ -27,12 +27,12 @@ namespace Охота_на_Cкалоедов
             // Unlike the hunter's version, both axes are animated if both deltas are non-zero.
             if (dcol != 0)
             {
-                animm.By = 62 * dcol;
+                animm.By = MainWindow.CELL_WIDTH * dcol;
                 this.BeginAnimation(Canvas.LeftProperty, animm);
             }
             if (drow != 0)
             {
-                animm.By = 62 * drow;
+                animm.By = MainWindow.CELL_HEIGHT * drow;
                 this.BeginAnimation(Canvas.TopProperty, animm);
             }
             // Backing fields only. Calling the Col/Row setters would jump the sprite and fight the
@@ -49,14 +49,14 @@ namespace Охота_на_Cкалоедов
             animm.BeginTime = TimeSpan.FromSeconds(0.4);
             if (col1 != col2)
             {
-                animm.From = 62 * col1;
-                animm.To = 62 * col2;
+                animm.From = MainWindow.CELL_WIDTH * col1;
+                animm.To = MainWindow.CELL_WIDTH * col2;
                 this.BeginAnimation(Canvas.LeftProperty, animm);
             }
             else
             {
-                animm.From = 62 * row1;
-                animm.To = 62 * row2;
+                animm.From = MainWindow.CELL_HEIGHT * row1;
+                animm.To = MainWindow.CELL_HEIGHT * row2;
                 this.BeginAnimation(Canvas.TopProperty, animm);
             }
             // Grid position is taken from col2/row2, whichever axis was animated.
