@@ -108,9 +108,7 @@ namespace Пузыри
                 lopnuli++;
                 PrintInfo();
 
-                // 80 is FIELD_WIDTH times FIELD_HEIGHT (10 x 8); changing the grid size without
-                // this number leaves the game unable to end.
-                if (lopnuli == 80)
+                if (lopnuli == FIELD_WIDTH * FIELD_HEIGHT)
                 {
                     gameOver = true;
                     imgPozdr.Visibility = Visibility.Visible;
