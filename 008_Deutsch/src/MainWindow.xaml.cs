@@ -38,10 +38,6 @@ namespace Deutsch
             var bsS = Deutsch.Properties.Resources.slova2.ToBitmapSource();
 
             // Obdelniki für das Verschneiden (cropping)
-            // Längen
-            var wantToCropLengthV = SPRITE_WIDTH;
-            var wantToCropHeightS = SPRITE_HEIGHT;
-
             // Startepunkktkoordinaten
             int xR, yR;
             int index = 0;
@@ -55,8 +51,8 @@ namespace Deutsch
                     // at 90.
                     xR = (SPRITE_WIDTH + 1) * cols;
                     yR = (SPRITE_HEIGHT + 1) * rows;
-                    var bitmapCrVordergrund = new CroppedBitmap(bsV, new Int32Rect(xR, yR, wantToCropLengthV, wantToCropHeightS));
-                    var bitmapCrRuckseite =   new CroppedBitmap(bsS, new Int32Rect(xR, yR, wantToCropLengthV, wantToCropHeightS));
+                    var bitmapCrVordergrund = new CroppedBitmap(bsV, new Int32Rect(xR, yR, SPRITE_WIDTH, SPRITE_HEIGHT));
+                    var bitmapCrRuckseite =   new CroppedBitmap(bsS, new Int32Rect(xR, yR, SPRITE_WIDTH, SPRITE_HEIGHT));
                     // Screen spacing is OFFSET pixels around every card: 4 cards of 119 plus 5
                     // gaps of 8 give the canvas width 516, and 4 of 89 plus 5 of 8 give the height
                     // 396.
